@@ -31,6 +31,7 @@ namespace GSBlob.Tests
         private readonly HashSet<Form> m_seen = new HashSet<Form>();
         internal frnMain Main;
 
+        // Each test runs on a UI thread of its own (declining the licence ends that thread's program).
         internal static void Run(Action<Ui> test)
         {
             Exception error = null;
@@ -49,7 +50,7 @@ namespace GSBlob.Tests
                     error = ex;
                 }
                 timer.Dispose();
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToArray())
                 {
                     f.Dispose();
                 }
@@ -80,6 +81,8 @@ namespace GSBlob.Tests
 
         internal void Answer(params Action<Form>[] answers)
         {
+            // The windows of earlier presses are closed, and may be shown again (a file dialog, say).
+            m_seen.Clear();
             foreach (Action<Form> answer in answers)
             {
                 m_answers.Enqueue(answer);
@@ -189,7 +192,7 @@ namespace GSBlob.Tests
 
         private void Tick()
         {
-            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !m_seen.Contains(f));
+            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired && f.Modal && f.Visible && !m_seen.Contains(f));
             if (form == null)
             {
                 return;

@@ -104,14 +104,14 @@ namespace GSBlob.Tests
             return f => All<Button>(f).First(b => b.Text == strText).PerformClick();
         }
 
-        // A file dialog where the name is typed and Open (or Save) pressed.
+        // A file dialog given the name and closed. (Its own Open button can hang Mono's dialog, whose
+        // thumbnail thread it waits for.)
         internal static Action<Form> FileName(string strPath)
         {
             return f =>
             {
-                object dialog = Get(f, "owner");
-                ((ComboBox)Get(dialog, "fileNameComboBox")).Text = strPath;
-                ((Button)Get(dialog, "openSaveButton")).PerformClick();
+                ((FileDialog)Get(f, "owner")).FileName = strPath;
+                f.DialogResult = DialogResult.OK;
             };
         }
 

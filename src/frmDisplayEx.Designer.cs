@@ -34,7 +34,6 @@ namespace GSBlob
             this.ClientSize = new System.Drawing.Size(512, 480);
             this.ControlBox = false;
             this.Controls.Add(this.axFvxDisplayEx1);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Location = new System.Drawing.Point(700, 0);
             this.Name = "frmDisplayEx";
             this.ShowInTaskbar = false;

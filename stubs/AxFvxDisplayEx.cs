@@ -23,7 +23,6 @@ namespace AxFVXCOMDISPLAYEXLib
         public AxFvxDisplayEx()
         {
             Visible = true;
-            DoubleBuffered = true;
             PenColor = Color.Red;
         }
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using AxFVXCOMDISPLAYEXLib;
 using AxFVXCOMFILEACCESSLib;
 using AxFVXCOMIMAGELib;
-using GSBlob;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

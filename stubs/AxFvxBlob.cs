@@ -40,12 +40,11 @@ namespace FVXCOMBLOBLib
 
 namespace AxFVXCOMBLOBLib
 {
-    public class AxFvxBlob : AxFvxControl
+    public class AxFvxBlob : AxFvxAreaControl
     {
         private const int ERR_TYPE = 3006;
         private const int ERR_NO_BLOB = 3014;
 
-        private FvRectangleClass m_area = new FvRectangleClass { xs = -1, ys = -1, xe = -1, ye = -1 };
         private List<FvBlobResult> m_lstBlobs = new List<FvBlobResult>();
 
         public COLOR_TYPE Color { get; set; }
@@ -58,11 +57,6 @@ namespace AxFVXCOMBLOBLib
         public WINDOW_TOUCH_TYPE WindowTouch { get; set; }
 
         public ARRANGE_TYPE Arrange { get; set; }
-
-        public void SetInspectArea(FvRectangle rect)
-        {
-            m_area = new FvRectangleClass { xs = rect.xs, ys = rect.ys, xe = rect.xe, ye = rect.ye };
-        }
 
         // Group 0 holds every blob kept.
         public void GetResult(int intGroup, FvBlobResultGroup group)

@@ -1,8 +1,10 @@
 // Stand-in for what every control of the vision library has, written from GSBlob's calls: the
-// designer's ISupportInitialize and OcxState, and the code of the last call for GetErrReport.
+// designer's ISupportInitialize and OcxState, and the code of the last call for GetErrReport; and the
+// inspection area of the search and blob tools.
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using FVDATASLib;
 
 namespace FvxStandIn
 {
@@ -38,6 +40,18 @@ namespace FvxStandIn
         {
             m_intErr = intErr;
             throw new COMException(strMessage + " (" + intErr + ")", intErr);
+        }
+    }
+
+    // What the search and blob tools share: the inspection area, the -1 rectangle (the whole image)
+    // until it is set.
+    public class AxFvxAreaControl : AxFvxControl
+    {
+        protected FvRectangleClass m_area = new FvRectangleClass { xs = -1, ys = -1, xe = -1, ye = -1 };
+
+        public void SetInspectArea(FvRectangle rect)
+        {
+            m_area = new FvRectangleClass { xs = rect.xs, ys = rect.ys, xe = rect.xe, ye = rect.ye };
         }
     }
 }

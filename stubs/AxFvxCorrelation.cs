@@ -40,14 +40,13 @@ namespace FVXCOMCORRELATIONLib
 
 namespace AxFVXCOMCORRELATIONLib
 {
-    public class AxFvxCorrelation : AxFvxControl
+    public class AxFvxCorrelation : AxFvxAreaControl
     {
         private const int ERR_NO_PATTERN = 5001;
         private const int ERR_TYPE = 5006;
         private const int ERR_FLAT_PATTERN = 5007;
         private const int ERR_PATTERN_NOT_SET = 5022;
 
-        private FvRectangleClass m_area = new FvRectangleClass { xs = -1, ys = -1, xe = -1, ye = -1 };
         private AxFvxPattern m_pattern;
         private List<FvSearchResultClass> m_lstResults = new List<FvSearchResultClass>();
 
@@ -65,11 +64,6 @@ namespace AxFVXCOMCORRELATIONLib
 
         // Without touch, a match whose pattern box touches the edge of the area is dropped.
         public WINDOW_TOUCH_TYPE WindowTouch { get; set; }
-
-        public void SetInspectArea(FvRectangle rect)
-        {
-            m_area = new FvRectangleClass { xs = rect.xs, ys = rect.ys, xe = rect.xe, ye = rect.ye };
-        }
 
         public void SetPattern(object objPattern)
         {

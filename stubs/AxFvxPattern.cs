@@ -85,15 +85,15 @@ namespace AxFVXCOMPATTERNLib
                     Rectangle r = Rectangle.FromLTRB(Math.Min(dlg.DragStart.X, dlg.DragEnd.X), Math.Min(dlg.DragStart.Y, dlg.DragEnd.Y),
                         Math.Max(dlg.DragStart.X, dlg.DragEnd.X) + 1, Math.Max(dlg.DragStart.Y, dlg.DragEnd.Y) + 1);
                     dlg.View.ClearOverlay();
-                    for (int y = r.Top; blnDone && y < r.Bottom; y++)
-                    {
-                        for (int x = r.Left; x < r.Right; x++)
-                        {
-                            mask[y * PatternWidth + x] = true;
-                        }
-                    }
                     if (blnDone)
                     {
+                        for (int y = r.Top; y < r.Bottom; y++)
+                        {
+                            for (int x = r.Left; x < r.Right; x++)
+                            {
+                                mask[y * PatternWidth + x] = true;
+                            }
+                        }
                         dlg.View.ShowBitmap(AxFvxImage.ToBitmap(Pixels, PatternWidth, PatternHeight, 1, mask));
                     }
                     else

@@ -17,7 +17,7 @@ namespace GSBlob.Tests
         private static void Ready(Ui ui)
         {
             ui.Start();
-            ui.LoadImage(Ui.Scene("measure.bmp", 0, 0));
+            ui.LoadImage(Ui.Scene("measure.img", 0, 0));
             ui.Press("btnSetPattern", Ui.Drag(new Point(95, 95), new Point(145, 145), new Point(120, 120)));
             ui.Press("button1", Ui.Drag(new Point(190, 290), new Point(280, 320)));
         }
@@ -37,7 +37,7 @@ namespace GSBlob.Tests
             Ui.Run(ui =>
             {
                 ui.Start();
-                ui.LoadImage(Ui.Scene("binarize.bmp", 0, 0));
+                ui.LoadImage(Ui.Scene("binarize.img", 0, 0));
                 ui.Set("txtBinLevel", "120");
                 ui.Press("btnApplyBinLevel");
                 byte[] data = ui.Field<AxFvxImage>("axFvxImage2").Data;
@@ -56,7 +56,7 @@ namespace GSBlob.Tests
             Ui.Run(ui =>
             {
                 Ready(ui);
-                ui.LoadImage(Ui.Scene("moved.bmp", 6, 3));
+                ui.LoadImage(Ui.Scene("moved.img", 6, 3));
                 ui.Press("btnSetStandard");
                 FvPoint point = ui.Field<FvPoint>("m_pStandatdPoint");
                 Assert.Equal(new double[] { 126, 123 }, new[] { point.x, point.y });
@@ -70,7 +70,7 @@ namespace GSBlob.Tests
             {
                 Ready(ui);
                 ui.Press("btnSetStandard");
-                ui.LoadImage(Ui.Scene("shifted.bmp", 7, -4));
+                ui.LoadImage(Ui.Scene("shifted.img", 7, -4));
                 Assert.Equal(3, Blobs(ui));
                 Assert.StartsWith("処理時間：", ui.Result);
                 Assert.Contains("ズレＸ：7.00\r\nズレＹ：-4.00\r\n", ui.Result);
@@ -103,7 +103,7 @@ namespace GSBlob.Tests
                 Assert.Equal(3, Blobs(ui));
 
                 // A region that the pattern box just fills touches its edge.
-                ui.LoadImage(Ui.Scene("measure.bmp", 0, 0));
+                ui.LoadImage(Ui.Scene("measure.img", 0, 0));
                 ui.Press("btnExeRegion", Ui.Drag(new Point(95, 95), new Point(145, 145)));
                 Assert.Equal(-1, Blobs(ui, Ui.Ok));
                 ((CheckBox)ui.Main.Controls.Find("chkWindowTouchGray", true)[0]).Checked = true;
@@ -151,7 +151,7 @@ namespace GSBlob.Tests
             Ui.Run(ui =>
             {
                 ui.Start();
-                ui.LoadImage(Ui.Scene("errors.bmp", 0, 0));
+                ui.LoadImage(Ui.Scene("errors.img", 0, 0));
                 Assert.Equal(-1, Blobs(ui, Ui.Ok));
                 ui.Press("btnSetPattern", Ui.Drag(new Point(101, 101), new Point(115, 138), new Point(110, 110)));
                 Assert.Equal(-1, Blobs(ui, Ui.Ok));

@@ -15,7 +15,7 @@ namespace GSBlob.Tests
         private static Ui Taught(Ui ui, Point? point)
         {
             ui.Start();
-            ui.LoadImage(Ui.Scene("pattern.bmp", 0, 0));
+            ui.LoadImage(Ui.Scene("pattern.img", 0, 0));
             ui.Press("btnSetPattern", point == null
                 ? new[] { Ui.Drag(new Point(145, 145), new Point(95, 95)), Ui.Ok }
                 : new[] { Ui.Drag(new Point(145, 145), new Point(95, 95), point) });

@@ -22,7 +22,7 @@ namespace GSBlob.Tests
         {
             Ui.Run(ui =>
             {
-                ui.Start(Camera(Ui.Scene("frame.bmp", 0, 0)));
+                ui.Start(Camera(Ui.Scene("frame.img", 0, 0)));
                 AxFvxImage image = ui.Field<AxFvxImage>("axFvxImage1");
                 Assert.Empty(ui.Messages);
                 Assert.Equal(220, image.Data[110 * 512 + 110]);
@@ -52,7 +52,7 @@ namespace GSBlob.Tests
                 ui.Start(Path.Combine(Ui.Dir, "missing.conf"), Ui.Ok);
                 Assert.StartsWith("ビデオデバイスのオープンに失敗しました｡ ErrCode= 1", ui.Messages.Single());
                 Assert.False(ui.Field<Button>("btnGrab").Enabled);
-                ui.LoadImage(Ui.Scene("files.bmp", 0, 0));
+                ui.LoadImage(Ui.Scene("files.img", 0, 0));
                 Assert.Equal(220, ui.Field<AxFvxImage>("axFvxImage1").Data[110 * 512 + 110]);
             });
         }
@@ -62,8 +62,8 @@ namespace GSBlob.Tests
         {
             Ui.Run(ui =>
             {
-                ui.Start(Camera(Ui.Scene("frame.bmp", 0, 0)));
-                Ui.Scene("frame.bmp", 20, 0);
+                ui.Start(Camera(Ui.Scene("frame.img", 0, 0)));
+                Ui.Scene("frame.img", 20, 0);
                 ui.Press("btnGrab");
                 Assert.Equal(220, ui.Field<AxFvxImage>("axFvxImage1").Data[110 * 512 + 130]);
             });
@@ -74,7 +74,7 @@ namespace GSBlob.Tests
         {
             Ui.Run(ui =>
             {
-                ui.Start(Camera(Ui.Scene("frame.bmp", 0, 0)));
+                ui.Start(Camera(Ui.Scene("frame.img", 0, 0)));
                 AxFvxVideo video = ui.Field<AxFvxVideo>("axFvxVideo1");
                 ui.Main.Close();
                 Assert.Throws<System.Runtime.InteropServices.COMException>(() => video.GrabSync(new AxFvxImage()));
@@ -87,10 +87,10 @@ namespace GSBlob.Tests
             Ui.Run(ui =>
             {
                 ui.Start();
-                ui.LoadImage(Ui.Scene("load.bmp", 5, 0));
-                string strSaved = Path.Combine(Ui.Dir, "saved" + System.Guid.NewGuid() + ".bmp");
+                ui.LoadImage(Ui.Scene("load.img", 5, 0));
+                string strSaved = Path.Combine(Ui.Dir, "saved" + System.Guid.NewGuid() + ".img");
                 ui.Press("btnSaveImage", Ui.FileName(strSaved));
-                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Dir, "load.bmp")), File.ReadAllBytes(strSaved));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Dir, "load.img")), File.ReadAllBytes(strSaved));
             });
         }
 
@@ -99,7 +99,7 @@ namespace GSBlob.Tests
         {
             Ui.Run(ui =>
             {
-                string strPath = Path.Combine(Ui.Dir, "colour.bmp");
+                string strPath = Path.Combine(Ui.Dir, "colour.img");
                 new System.Drawing.Bitmap(64, 32, System.Drawing.Imaging.PixelFormat.Format24bppRgb).Save(strPath, System.Drawing.Imaging.ImageFormat.Bmp);
                 ui.Start();
                 ui.LoadImage(strPath, Ui.Ok);

@@ -21,6 +21,8 @@ namespace GSBlob.Tests
     // way a user does. A modal window with no answer left is cancelled and noted in Messages.
     internal sealed class Ui
     {
+        // The tests' files. Their images are named .img, not .bmp: Mono's file dialog makes thumbnails of
+        // the images it lists on a thread that can hang or crash a dialog answered at once.
         internal static readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "gsblob-tests")).FullName;
         private const BindingFlags ANY = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
@@ -36,6 +38,8 @@ namespace GSBlob.Tests
             Exception error = null;
             Thread thread = new Thread(() =>
             {
+                // The program starts (and its file dialogs open) in the tests' folder.
+                Directory.SetCurrentDirectory(Dir);
                 Ui ui = new Ui();
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
                 timer.Tick += (s, e) => ui.Tick();
@@ -103,13 +107,15 @@ namespace GSBlob.Tests
             return f => All<Button>(f).First(b => b.Text == strText).PerformClick();
         }
 
-        // A file dialog given the name and closed. (Its own Open button can hang Mono's dialog, whose
-        // thumbnail thread it waits for.)
+        // A file dialog given the name and closed with OK after the clean-up its Open button ends with
+        // (without it, Mono takes the closing for a cancel).
         internal static Action<Form> FileName(string strPath)
         {
             return f =>
             {
-                ((FileDialog)Get(f, "owner")).FileName = strPath;
+                FileDialog dialog = (FileDialog)Get(f, "owner");
+                dialog.FileName = strPath;
+                typeof(FileDialog).GetMethod("CleanupOnClose", ANY).Invoke(dialog, null);
                 f.DialogResult = DialogResult.OK;
             };
         }

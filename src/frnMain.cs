@@ -80,6 +80,9 @@ namespace GSBlob
                 }
 
                 m_frmDisplayEx.Show();
+                // The display is created before the camera is tried, so it also serves the
+                // image-file-only mode that a failed open or grab leaves.
+                m_frmDisplayEx.axFvxDisplayEx1.CreateDisplay();
                 // With the camera option unchecked, the device is never opened and only image
                 // files are used.
                 if (frmSelectvideoConfFile.chkNotUseCamera.Checked == false)
@@ -113,7 +116,6 @@ namespace GSBlob
                     m_blnVideoOpened = true;
                     btnGrab.Enabled = true;
                 }
-                m_frmDisplayEx.axFvxDisplayEx1.CreateDisplay();
                 m_frmDisplayEx.axFvxDisplayEx1.DrawImage(axFvxImage1.GetOcx());
             }
             else

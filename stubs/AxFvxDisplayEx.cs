@@ -15,6 +15,7 @@ namespace AxFVXCOMDISPLAYEXLib
     public class AxFvxDisplayEx : AxFvxControl
     {
         private Bitmap m_bmpImage;
+        private bool m_blnCreated;
         private List<Action<Graphics>> m_lstOverlay = new List<Action<Graphics>>();
 
         // Pixels of the screen a pixel of the image takes (the pattern windows enlarge).
@@ -29,14 +30,18 @@ namespace AxFVXCOMDISPLAYEXLib
         // Colour of the next DrawData.
         public Color PenColor { get; set; }
 
-        // Nothing to prepare: DrawImage works without it.
+        // An image drawn before the display is created is not shown.
         public void CreateDisplay()
         {
+            m_blnCreated = true;
         }
 
         public void DrawImage(object objImage)
         {
-            ShowBitmap(((AxFvxImage)objImage).ToBitmap());
+            if (m_blnCreated)
+            {
+                ShowBitmap(((AxFvxImage)objImage).ToBitmap());
+            }
         }
 
         public void ClearOverlay()

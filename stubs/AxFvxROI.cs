@@ -62,6 +62,7 @@ namespace AxFVXCOMROILib
             string strHelp = UsePoint ? "左ドラッグ：矩形の指定　　右クリック：基準点の指定" : "左ドラッグ：矩形の指定";
             using (FvxDialog dlg = new FvxDialog("処理範囲設定", strHelp, new Size(image.ImageWidth, image.ImageHeight), 1, true))
             {
+                dlg.View.CreateDisplay();
                 dlg.View.DrawImage(image);
                 MethodInvoker redraw = () =>
                 {

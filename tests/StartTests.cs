@@ -54,6 +54,7 @@ namespace GSBlob.Tests
                 Assert.False(ui.Field<Button>("btnGrab").Enabled);
                 ui.LoadImage(Ui.Scene("files.img", 0, 0));
                 Assert.Equal(220, ui.Field<AxFvxImage>("axFvxImage1").Data[110 * 512 + 110]);
+                Assert.NotNull(Ui.Get(ui.Field<frmDisplayEx>("m_frmDisplayEx").axFvxDisplayEx1, "m_bmpImage"));
             });
         }
 

@@ -98,6 +98,9 @@ namespace GSBlob
                         MessageBox.Show("ビデオデバイスのオープンに失敗しました｡ ErrCode= " + intErr.ToString() + "\r\n画像ファイルのみの利用になります。");
                         return;
                     }
+                    // Set once the device is open, so closing the form releases it even when the
+                    // first grab fails.
+                    m_blnVideoOpened = true;
                     // A 350 ms pause separates opening the device from the first resize and grab.
                     Thread.Sleep(350);
                     axFvxVideo1.ChangeImageSize(axFvxImage1.GetOcx());
@@ -111,9 +114,6 @@ namespace GSBlob
                         MessageBox.Show("ビデオの取込に失敗しました｡ ErrCode= " + intErr.ToString() + "\r\n画像ファイルのみの利用になります。");
                         return;
                     }
-                    // Set only after both the open and the first grab succeed, so closing the form
-                    // releases only a device that was opened.
-                    m_blnVideoOpened = true;
                     btnGrab.Enabled = true;
                 }
                 m_frmDisplayEx.axFvxDisplayEx1.DrawImage(axFvxImage1.GetOcx());

@@ -155,9 +155,8 @@ namespace GSBlob
             openFileDialog1.InitialDirectory = m_strDirectory;
             openFileDialog1.Filter = "bitmap file(*.bmp)|*.bmp";
             openFileDialog1.DefaultExt = "*.bmp";
-            openFileDialog1.ShowDialog();
-            // An empty file name means no file was chosen.
-            if (openFileDialog1.FileName.Length > 0)
+            // Cancel, or an empty file name, means no file was chosen.
+            if (openFileDialog1.ShowDialog() == DialogResult.OK && openFileDialog1.FileName.Length > 0)
             {
                 axFvxFileAccess1.FilePath = openFileDialog1.FileName;
                 try
@@ -192,8 +191,7 @@ namespace GSBlob
             saveFileDialog1.InitialDirectory = m_strDirectory;
             saveFileDialog1.Filter = "bitmap file(*.bmp)|*.bmp";
             saveFileDialog1.DefaultExt = "*.bmp";
-            saveFileDialog1.ShowDialog();
-            if (saveFileDialog1.FileName.Length > 0)
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK && saveFileDialog1.FileName.Length > 0)
             {
                 axFvxFileAccess1.FilePath = saveFileDialog1.FileName;
                 try
@@ -328,9 +326,8 @@ namespace GSBlob
             openFileDialog1.InitialDirectory = m_strDirectory;
             openFileDialog1.Filter = "pattern file(*.pat)|*.pat";
             openFileDialog1.DefaultExt = "*.pat";
-            openFileDialog1.ShowDialog();
             int intErr = 0;
-            if (openFileDialog1.FileName.Length > 0)
+            if (openFileDialog1.ShowDialog() == DialogResult.OK && openFileDialog1.FileName.Length > 0)
             {
                 try
                 {
@@ -350,9 +347,8 @@ namespace GSBlob
             saveFileDialog1.InitialDirectory = m_strDirectory;
             saveFileDialog1.Filter = "pattern file(*.pat)|*.pat";
             saveFileDialog1.DefaultExt = "*.pat";
-            saveFileDialog1.ShowDialog();
             int intErr = 0;
-            if (saveFileDialog1.FileName.Length > 0)
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK && saveFileDialog1.FileName.Length > 0)
             {
                 try
                 {

@@ -91,6 +91,13 @@ namespace GSBlob.Tests
                 ui.Press("btnLoadPattern", Ui.FileName(strPath), Ui.Ok);
                 Assert.Equal("パターン読込失敗  ErrCode = 5011", ui.Messages.Single());
                 Assert.Equal(saved.Pixels, loaded.Pixels);
+
+                // A cancelled save leaves the file saved before.
+                ui.Press("btnSavePattern", Ui.FileName(strPath));
+                byte[] file = File.ReadAllBytes(strPath);
+                ui.Press("btnSetPatternMask", Ui.Drag(new Point(0, 0), new Point(1, 1)));
+                ui.Press("btnSavePattern", Ui.Cancel);
+                Assert.Equal(file, File.ReadAllBytes(strPath));
             });
         }
     }

@@ -92,6 +92,11 @@ namespace GSBlob.Tests
                 string strSaved = Path.Combine(Ui.Dir, "saved" + System.Guid.NewGuid() + ".img");
                 ui.Press("btnSaveImage", Ui.FileName(strSaved));
                 Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Dir, "load.img")), File.ReadAllBytes(strSaved));
+
+                // A cancelled save leaves the file saved before.
+                ui.LoadImage(Ui.Scene("other.img", 9, 0));
+                ui.Press("btnSaveImage", Ui.Cancel);
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Dir, "load.img")), File.ReadAllBytes(strSaved));
             });
         }
 

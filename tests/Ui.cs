@@ -102,6 +102,9 @@ namespace GSBlob.Tests
         // A message box closed with its OK.
         internal static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK;
 
+        // A file dialog closed with its Cancel.
+        internal static readonly Action<Form> Cancel = f => f.DialogResult = DialogResult.Cancel;
+
         internal static Action<Form> Click(string strText)
         {
             return f => All<Button>(f).First(b => b.Text == strText).PerformClick();

@@ -599,7 +599,14 @@ namespace GSBlob
             int intErr = 0;
             // Sample files are looked up in the working directory captured at start-up.
             axFvxFileAccess1.FilePath = m_strDirectory + "/sample1.bmp";
-            axFvxFileAccess1.LoadBitmap(axFvxImage1.GetOcx());
+            try
+            {
+                axFvxFileAccess1.LoadBitmap(axFvxImage1.GetOcx());
+            }
+            catch (Exception ex)
+            {
+                // The error code is read below.
+            }
             axFvxFileAccess1.GetErrReport(ref intErr);
             if (intErr != 0)
             {
@@ -611,7 +618,14 @@ namespace GSBlob
             m_frmDisplayEx.axFvxDisplayEx1.DrawImage(axFvxImage1.GetOcx());
             MessageBox.Show("マスタ画像読込");
             axFvxPattern1.LoadPattrenFileName = m_strDirectory + "/sample1.pat";
-            axFvxPattern1.Load();
+            try
+            {
+                axFvxPattern1.Load();
+            }
+            catch (Exception ex)
+            {
+                // The error code is read below.
+            }
             axFvxPattern1.GetErrReport(ref intErr);
             if (intErr != 0)
             {
@@ -630,7 +644,14 @@ namespace GSBlob
             MessageBox.Show("パタン設定＆2値計測領域設定＆基準測定");
 
             axFvxFileAccess1.FilePath = m_strDirectory + "/sample2.bmp";
-            axFvxFileAccess1.LoadBitmap(axFvxImage1.GetOcx());
+            try
+            {
+                axFvxFileAccess1.LoadBitmap(axFvxImage1.GetOcx());
+            }
+            catch (Exception ex)
+            {
+                // The error code is read below.
+            }
             axFvxFileAccess1.GetErrReport(ref intErr);
             if (intErr != 0)
             {

@@ -522,6 +522,7 @@ namespace GSBlob
 
             m_frmDisplayEx.axFvxDisplayEx1.ClearOverlay();
             if (!ApplyChanges()) return;
+            txtResult.Text = "";
 
             // The timer covers the search, the region shift and the blob measurement, but not the
             // parameter checks or the binarizing in ApplyChanges.
@@ -590,7 +591,7 @@ namespace GSBlob
             }
 
             axFvxPerformanceCounter1.StopCount(ref dblProcTime);
-            // The time goes first and any text already in the box stays below it.
+            // The time goes first, above the shift and the count when this run gave them.
             txtResult.Text = "処理時間：" + dblProcTime.ToString("0.00ms") + "\r\n\r\n" + txtResult.Text;
         }
 

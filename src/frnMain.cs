@@ -9,10 +9,10 @@ namespace GSBlob
     public partial class frnMain : Form
     {
         private bool m_blnVideoOpened;
-        private FVDATASLib.FvRectangle m_ExeRegion = new FVDATASLib.FvRectangleClass{};
+        private FVDATASLib.FvRectangle m_ExeRegion = new FVDATASLib.FvRectangleClass();
         private string m_strVideoConfFilePath = "";
-        private FVDATASLib.FvPoint m_pStandatdPoint = new FVDATASLib.FvPointClass{};
-        private FVDATASLib.FvRectangle m_pBlobExeRect = new FVDATASLib.FvRectangleClass{};
+        private FVDATASLib.FvPoint m_pStandatdPoint = new FVDATASLib.FvPointClass();
+        private FVDATASLib.FvRectangle m_pBlobExeRect = new FVDATASLib.FvRectangleClass();
         private string m_strDirectory;
         private frmDisplayEx m_frmDisplayEx = new frmDisplayEx();
 
@@ -264,8 +264,8 @@ namespace GSBlob
 
         private void btnSetPattern_Click(object sender, EventArgs e)
         {
-            FVDATASLib.FvRectangleClass FVRect = new FVDATASLib.FvRectangleClass{};
-            FVDATASLib.FvPointClass FVPoint = new FVDATASLib.FvPointClass{};
+            FVDATASLib.FvRectangleClass FVRect = new FVDATASLib.FvRectangleClass();
+            FVDATASLib.FvPointClass FVPoint = new FVDATASLib.FvPointClass();
             int intErr = 0;
             double dblTemp = 0;
 
@@ -465,7 +465,7 @@ namespace GSBlob
         }
         private void btnSetStandard_Click(object sender, EventArgs e)
         {
-            FVDATASLib.FvSearchResult sr = new FVDATASLib.FvSearchResultClass{};
+            FVDATASLib.FvSearchResult sr = new FVDATASLib.FvSearchResultClass();
 
             m_frmDisplayEx.axFvxDisplayEx1.ClearOverlay();
             m_frmDisplayEx.axFvxDisplayEx1.DrawImage(axFvxImage1.GetOcx());
@@ -511,9 +511,9 @@ namespace GSBlob
 
         private void btnExecute_Click(object sender, EventArgs e)
         {
-            FVDATASLib.FvSearchResult sr = new FVDATASLib.FvSearchResultClass{};
-            FVDATASLib.FvRectangle rect = new FVDATASLib.FvRectangleClass{};
-            FVDATASLib.FvBlobResultGroup bg = new FVDATASLib.FvBlobResultGroupClass{};
+            FVDATASLib.FvSearchResult sr = new FVDATASLib.FvSearchResultClass();
+            FVDATASLib.FvRectangle rect = new FVDATASLib.FvRectangleClass();
+            FVDATASLib.FvBlobResultGroup bg = new FVDATASLib.FvBlobResultGroupClass();
             int intDetectNum = 0;
             int intErr = 0;
             double dblMoveX = 0;

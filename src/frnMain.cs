@@ -11,7 +11,7 @@ namespace GSBlob
         private bool m_blnVideoOpened;
         private FVDATASLib.FvRectangle m_ExeRegion = new FVDATASLib.FvRectangleClass();
         private string m_strVideoConfFilePath = "";
-        private FVDATASLib.FvPoint m_pStandatdPoint = new FVDATASLib.FvPointClass();
+        private FVDATASLib.FvPoint m_pStandardPoint = new FVDATASLib.FvPointClass();
         private FVDATASLib.FvRectangle m_pBlobExeRect = new FVDATASLib.FvRectangleClass();
         private string m_strDirectory;
         private frmDisplayEx m_frmDisplayEx = new frmDisplayEx();
@@ -490,8 +490,8 @@ namespace GSBlob
                     m_frmDisplayEx.axFvxDisplayEx1.DrawData(0, sr);
                     // The reference point is updated only when a match is found. A failed search
                     // keeps the earlier reference.
-                    m_pStandatdPoint.x = sr.x;
-                    m_pStandatdPoint.y = sr.y;
+                    m_pStandardPoint.x = sr.x;
+                    m_pStandardPoint.y = sr.y;
                     m_frmDisplayEx.axFvxDisplayEx1.PenColor = System.Drawing.Color.Red;
                     // The blob region is drawn where it was taught, since no shift applies at the
                     // reference position.
@@ -544,8 +544,8 @@ namespace GSBlob
                     m_frmDisplayEx.axFvxDisplayEx1.DrawData(0, sr);
                     // Offset of the found pattern from the taught reference point. For example, a
                     // reference of (150, 150) and a hit at (157, 146) give a shift of +7 and -4.
-                    dblMoveX = sr.x - m_pStandatdPoint.x;
-                    dblMoveY = sr.y - m_pStandatdPoint.y;
+                    dblMoveX = sr.x - m_pStandardPoint.x;
+                    dblMoveY = sr.y - m_pStandardPoint.y;
                     // The blob region keeps its size and moves by the same shift. For example,
                     // with a shift of +7 and -4, the taught rectangle 100..200 by 100..200 becomes
                     // 107..207 by 96..196.

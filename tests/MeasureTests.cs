@@ -58,7 +58,7 @@ namespace GSBlob.Tests
                 Ready(ui);
                 ui.LoadImage(Ui.Scene("moved.img", 6, 3));
                 ui.Press("btnSetStandard");
-                FvPoint point = ui.Field<FvPoint>("m_pStandatdPoint");
+                FvPoint point = ui.Field<FvPoint>("m_pStandardPoint");
                 Assert.Equal(new double[] { 126, 123 }, new[] { point.x, point.y });
             });
         }

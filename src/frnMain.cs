@@ -173,11 +173,11 @@ namespace GSBlob
 
                 // Anything other than 8-bit grayscale is answered by reformatting the image buffer
                 // to 8-bit gray at 512 by 480.
-                if (axFvxImage1.BitPerPixel != 8 || axFvxImage1.ImageType != (FVXCOMIMAGELib.FVXIMAGE_IMAGE_TYPE)0)
+                if (axFvxImage1.BitPerPixel != 8 || axFvxImage1.ImageType != FVXCOMIMAGELib.FVXIMAGE_IMAGE_TYPE.IMAGE_GRAY)
                 {
                     MessageBox.Show("8bitグレイの画像ではありません｡");
                     axFvxImage1.BitPerPixel = 8;
-                    axFvxImage1.ImageType = (FVXCOMIMAGELib.FVXIMAGE_IMAGE_TYPE)0;
+                    axFvxImage1.ImageType = FVXCOMIMAGELib.FVXIMAGE_IMAGE_TYPE.IMAGE_GRAY;
                     axFvxImage1.ImageWidth = 512;
                     axFvxImage1.ImageHeight = 480;
                 }

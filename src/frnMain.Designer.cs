@@ -31,7 +31,7 @@ namespace GSBlob
             this.cmbSearchMode = new System.Windows.Forms.ComboBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.btnApplyBinLevel = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnBlobExeRegion = new System.Windows.Forms.Button();
             this.label11 = new System.Windows.Forms.Label();
             this.cmbArrange = new System.Windows.Forms.ComboBox();
             this.chkWindowTouchBin = new System.Windows.Forms.CheckBox();
@@ -220,7 +220,7 @@ namespace GSBlob
             // groupBox2
             // 
             this.groupBox2.Controls.Add(this.btnApplyBinLevel);
-            this.groupBox2.Controls.Add(this.button1);
+            this.groupBox2.Controls.Add(this.btnBlobExeRegion);
             this.groupBox2.Controls.Add(this.label11);
             this.groupBox2.Controls.Add(this.cmbArrange);
             this.groupBox2.Controls.Add(this.chkWindowTouchBin);
@@ -250,15 +250,15 @@ namespace GSBlob
             this.btnApplyBinLevel.UseVisualStyleBackColor = true;
             this.btnApplyBinLevel.Click += new System.EventHandler(this.btnApplyBinLevel_Click);
             // 
-            // button1
+            // btnBlobExeRegion
             // 
-            this.button1.Location = new System.Drawing.Point(100, 184);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(122, 35);
-            this.button1.TabIndex = 18;
-            this.button1.Text = "処理範囲設定";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnBlobExeRegion.Location = new System.Drawing.Point(100, 184);
+            this.btnBlobExeRegion.Name = "btnBlobExeRegion";
+            this.btnBlobExeRegion.Size = new System.Drawing.Size(122, 35);
+            this.btnBlobExeRegion.TabIndex = 18;
+            this.btnBlobExeRegion.Text = "処理範囲設定";
+            this.btnBlobExeRegion.UseVisualStyleBackColor = true;
+            this.btnBlobExeRegion.Click += new System.EventHandler(this.btnBlobExeRegion_Click);
             // 
             // label11
             // 
@@ -679,7 +679,7 @@ namespace GSBlob
         private System.Windows.Forms.ComboBox cmbArrange;
         private System.Windows.Forms.CheckBox chkWindowTouchBin;
         private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnBlobExeRegion;
         private System.Windows.Forms.Button btnApplyBinLevel;
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.Button btnSavePattern;

@@ -235,7 +235,7 @@ namespace GSBlob
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnBlobExeRegion_Click(object sender, EventArgs e)
         {
             int intErr = 0;
             double dblTemp = 0;

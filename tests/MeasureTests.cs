@@ -19,7 +19,7 @@ namespace GSBlob.Tests
             ui.Start();
             ui.LoadImage(Ui.Scene("measure.img", 0, 0));
             ui.Press("btnSetPattern", Ui.Drag(new Point(95, 95), new Point(145, 145), new Point(120, 120)));
-            ui.Press("button1", Ui.Drag(new Point(190, 290), new Point(280, 320)));
+            ui.Press("btnBlobExeRegion", Ui.Drag(new Point(190, 290), new Point(280, 320)));
         }
 
         // The blob count that 実行 reports, or -1 when it reports none.
@@ -132,7 +132,7 @@ namespace GSBlob.Tests
                 Assert.Equal(3, Blobs(ui));
 
                 // The first blob cut by the region's left edge.
-                ui.Press("button1", Ui.Drag(new Point(205, 290), new Point(280, 320)));
+                ui.Press("btnBlobExeRegion", Ui.Drag(new Point(205, 290), new Point(280, 320)));
                 Assert.Equal(2, Blobs(ui));
                 ((CheckBox)ui.Main.Controls.Find("chkWindowTouchBin", true)[0]).Checked = true;
                 ui.Set("txtMinSize", "1");

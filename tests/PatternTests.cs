@@ -29,7 +29,7 @@ namespace GSBlob.Tests
             {
                 ui.Start();
                 ui.Press("btnExeRegion", Ui.Drag(new Point(300, 250), new Point(50, 60)));
-                ui.Press("button1", Ui.Drag(new Point(280, 290), new Point(190, 320)));
+                ui.Press("btnBlobExeRegion", Ui.Drag(new Point(280, 290), new Point(190, 320)));
                 FvRectangle search = ui.Field<FvRectangle>("m_ExeRegion");
                 FvRectangle blob = ui.Field<FvRectangle>("m_pBlobExeRect");
                 Assert.Equal(new double[] { 50, 60, 300, 250 }, new[] { search.xs, search.ys, search.xe, search.ye });

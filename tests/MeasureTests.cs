@@ -9,7 +9,7 @@ using Xunit;
 
 namespace GSBlob.Tests
 {
-    // Binarize, reference search and execute (J12 to J14), and the rules they rest on.
+    // Binarize, reference search and execute, and the rules they rest on.
     public class MeasureTests
     {
         // The mark taught as the pattern with its reference point at (120, 120), and the blob region

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace GSBlob.Tests
 {
-    // Region dialogs and the pattern tool (J6 to J11).
+    // Region dialogs and the pattern tool.
     public class PatternTests
     {
         private static Ui Taught(Ui ui, Point? point)

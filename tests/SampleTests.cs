@@ -5,7 +5,7 @@ using Xunit;
 
 namespace GSBlob.Tests
 {
-    // The sample run (J15) on the shipped sample1.bmp, sample1.pat and sample2.bmp.
+    // The sample run on the shipped sample1.bmp, sample1.pat and sample2.bmp.
     public class SampleTests
     {
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace GSBlob.Tests
 {
-    // Start, licence, camera and image files (J1 to J5, J16).
+    // Start, licence, camera and image files.
     public class StartTests
     {
         private static string Camera(string strFrame)
